@@ -26,7 +26,7 @@ namespace Profanity.Filter
 			// order in which ConvertBadWord replaces words.
 			profanList = new List<string> ();
 
-			profanList.Add (" arse");
+			profanList.Add ("arse");
 			profanList.Add ("arsehole");
 			profanList.Add ("ass");
 			profanList.Add ("asshole");

@@ -49,6 +49,7 @@ namespace Profanity.Filter.Tests
         public void CheckIfBadWordFindsListedWordInAnyCase()
         {
             Assert.True(ProfanityFilter.CheckIfBadWord("What the HELL"));
+            Assert.True(ProfanityFilter.CheckIfBadWord("Arse, that hurt"));
             Assert.False(ProfanityFilter.CheckIfBadWord("What a fine day"));
         }
 
