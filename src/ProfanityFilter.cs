@@ -100,7 +100,7 @@ namespace Profanity.Filter
             for (int i=1; i<word.Length - 1; i++) {
                 // Range(int, int) excludes its upper bound, giving 0..6, which covers all seven
                 // symbols.
-                int r= UnityEngine.Random.Range(0,7);
+                int r= UnityEngine.Random.Range(0,symbolArray.Length);
                 myArray [i] = symbolArray[r];
             }
 
