@@ -96,15 +96,15 @@ namespace Profanity.Filter
             // or two characters come back unchanged.
             string word = m.Captures[0].Value;
 
-            char[]myArray = word.ToCharArray();
+            char[]chars = word.ToCharArray();
             for (int i=1; i<word.Length - 1; i++) {
                 // Range(int, int) excludes its upper bound, giving 0..6, which covers all seven
                 // symbols.
                 int r= UnityEngine.Random.Range(0,symbolArray.Length);
-                myArray [i] = symbolArray[r];
+                chars [i] = symbolArray[r];
             }
 
-            return new string (myArray);
+            return new string (chars);
         }
     }
 }
